@@ -111,7 +111,7 @@ public partial class C1_3Script : MonoBehaviour
         {
             // The first click adds the fade overlay, the second returns to the title, and later
             // clicks match no branch.
-            blackoutscreen = Instantiate(BlackOutScreenPrefab) as GameObject;
+            blackoutscreen = Instantiate(BlackOutScreenPrefab);
             blackoutscreenanimator = blackoutscreen.GetComponent<Animator>();
             blackoutscreen.transform.position = new Vector3(0, 0, 0);
         }

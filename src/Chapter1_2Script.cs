@@ -47,8 +47,8 @@ public partial class Chapter1_2Script : MonoBehaviour
         {
             // The window and the text image are created together on a single frame, because the
             // timer equals 100 exactly once per reset.
-            mw = Instantiate(MessageWindowPrefab) as GameObject;
-            c1_2s1 = Instantiate(C1_2S1Prefab) as GameObject;
+            mw = Instantiate(MessageWindowPrefab);
+            c1_2s1 = Instantiate(C1_2S1Prefab);
 
             // The window sits at z 0 and the text at z 1 so the two layer in a fixed order; keep
             // the same offsets for every text image.
@@ -58,8 +58,8 @@ public partial class Chapter1_2Script : MonoBehaviour
         }
         else if (c1_2_stage == 4 && c1_2_c1scenetimer == 100)
         {
-            mw = Instantiate(MessageWindowPrefab) as GameObject;
-            c1_2s5 = Instantiate(C1_2S5Prefab) as GameObject;
+            mw = Instantiate(MessageWindowPrefab);
+            c1_2s5 = Instantiate(C1_2S5Prefab);
 
             mw.transform.position = new Vector3(-0.6835556f, -3.528305f, 0);
             c1_2s5.transform.position = new Vector3(-0.3297725f, -3.481133f, 1);
@@ -114,7 +114,7 @@ public partial class Chapter1_2Script : MonoBehaviour
                 // Swaps text 11 for text 12 at frame 220 without a click; the stage 10 click
                 // destroys both, because either may exist.
                 Destroy(c1_2s11);
-                c1_2s12 = Instantiate(C1_2S12Prefab) as GameObject;
+                c1_2s12 = Instantiate(C1_2S12Prefab);
 
                 c1_2s12.transform.position = new Vector3(-0.3297725f, -3.481133f, 1);
                 c1_2s12_se.GetComponent<AudioSource>().Play();
@@ -246,8 +246,8 @@ public partial class Chapter1_2Script : MonoBehaviour
             // click.
             c1_2screenanimator.SetTrigger("C1_2C2Trigger");
 
-            mw = Instantiate(MessageWindowPrefab) as GameObject;
-            c1_2s2 = Instantiate(C1_2S2Prefab) as GameObject;
+            mw = Instantiate(MessageWindowPrefab);
+            c1_2s2 = Instantiate(C1_2S2Prefab);
 
             mw.transform.position = new Vector3(-0.6835556f, -3.528305f, 0);
             c1_2s2.transform.position = new Vector3(-0.3297725f, -3.481133f, 1);
@@ -259,7 +259,7 @@ public partial class Chapter1_2Script : MonoBehaviour
             Destroy(c1_2s2);
             c1_2s2_se.GetComponent<AudioSource>().Stop();
 
-            c1_2s3 = Instantiate(C1_2S3Prefab) as GameObject;
+            c1_2s3 = Instantiate(C1_2S3Prefab);
 
             c1_2s3.transform.position = new Vector3(-0.3297725f, -3.481133f, 1);
             hosyokuzyu_se.GetComponent<AudioSource>().Play();
@@ -269,7 +269,7 @@ public partial class Chapter1_2Script : MonoBehaviour
         {
             Destroy(c1_2s3);
             hosyokuzyu_se.GetComponent<AudioSource>().Stop();
-            c1_2s4 = Instantiate(C1_2S4Prefab) as GameObject;
+            c1_2s4 = Instantiate(C1_2S4Prefab);
 
             c1_2s4.transform.position = new Vector3(-0.3297725f, -3.481133f, 1);
             c1_2s4_se.GetComponent<AudioSource>().Play();
@@ -298,8 +298,8 @@ public partial class Chapter1_2Script : MonoBehaviour
             c1_2s5_se.GetComponent<AudioSource>().Stop();
             c1_2screenanimator.SetTrigger("C1_2C3_2Trigger");
 
-            mw = Instantiate(MessageWindowPrefab) as GameObject;
-            c1_2s6 = Instantiate(C1_2S6Prefab) as GameObject;
+            mw = Instantiate(MessageWindowPrefab);
+            c1_2s6 = Instantiate(C1_2S6Prefab);
 
             mw.transform.position = new Vector3(-0.6835556f, -3.528305f, 0);
             c1_2s6.transform.position = new Vector3(-0.3297725f, -3.481133f, 1);
@@ -309,7 +309,7 @@ public partial class Chapter1_2Script : MonoBehaviour
         {
             Destroy(c1_2s6);
             hosyokuzyu_se.GetComponent<AudioSource>().Stop();
-            c1_2s7 = Instantiate(C1_2S7Prefab) as GameObject;
+            c1_2s7 = Instantiate(C1_2S7Prefab);
 
             c1_2s7.transform.position = new Vector3(-0.3297725f, -3.481133f, 1);
             c1_2s7_se.GetComponent<AudioSource>().Play();
@@ -318,7 +318,7 @@ public partial class Chapter1_2Script : MonoBehaviour
         {
             Destroy(c1_2s7);
             c1_2s7_se.GetComponent<AudioSource>().Stop();
-            c1_2s8 = Instantiate(C1_2S8Prefab) as GameObject;
+            c1_2s8 = Instantiate(C1_2S8Prefab);
 
             c1_2s8.transform.position = new Vector3(-0.3297725f, -3.481133f, 1);
             hosyokuzyu_se.GetComponent<AudioSource>().Play();
@@ -327,7 +327,7 @@ public partial class Chapter1_2Script : MonoBehaviour
         {
             Destroy(c1_2s8);
             hosyokuzyu_se.GetComponent<AudioSource>().Stop();
-            c1_2s9 = Instantiate(C1_2S9Prefab) as GameObject;
+            c1_2s9 = Instantiate(C1_2S9Prefab);
 
             c1_2s9.transform.position = new Vector3(-0.3297725f, -3.481133f, 1);
             c1_2s9_se.GetComponent<AudioSource>().Play();
@@ -336,7 +336,7 @@ public partial class Chapter1_2Script : MonoBehaviour
         {
             Destroy(c1_2s9);
             c1_2s9_se.GetComponent<AudioSource>().Stop();
-            c1_2s10 = Instantiate(C1_2S10Prefab) as GameObject;
+            c1_2s10 = Instantiate(C1_2S10Prefab);
 
             c1_2s10.transform.position = new Vector3(-0.3297725f, -3.481133f, 1);
             hosyokuzyu_se.GetComponent<AudioSource>().Play();
@@ -352,7 +352,7 @@ public partial class Chapter1_2Script : MonoBehaviour
 
             // Text 11 is placed with no message window of its own; the window from stage 4 stays
             // up.
-            c1_2s11 = Instantiate(C1_2S11Prefab) as GameObject;
+            c1_2s11 = Instantiate(C1_2S11Prefab);
             c1_2s11.transform.position = new Vector3(-0.3297725f, -3.481133f, 1);
         }
         else if (c1_2_stage == 10)
@@ -365,7 +365,7 @@ public partial class Chapter1_2Script : MonoBehaviour
             c1_2s12_se.GetComponent<AudioSource>().Stop();
 
             c1_2screenanimator.SetTrigger("C1_2C5Trigger");
-            c1_2s13 = Instantiate(C1_2S13Prefab) as GameObject;
+            c1_2s13 = Instantiate(C1_2S13Prefab);
             c1_2s13.transform.position = new Vector3(-0.3297725f, -3.481133f, 1);
 
             hosyokuzyu_se.GetComponent<AudioSource>().Play();
@@ -374,7 +374,7 @@ public partial class Chapter1_2Script : MonoBehaviour
         {
             Destroy(c1_2s13);
             hosyokuzyu_se.GetComponent<AudioSource>().Stop();
-            c1_2s14 = Instantiate(C1_2S14Prefab) as GameObject;
+            c1_2s14 = Instantiate(C1_2S14Prefab);
             c1_2s14.transform.position = new Vector3(-0.3297725f, -3.481133f, 1);
 
             hosyokuzyu_se.GetComponent<AudioSource>().Play();
@@ -384,7 +384,7 @@ public partial class Chapter1_2Script : MonoBehaviour
         {
             Destroy(c1_2s14);
             hosyokuzyu_se.GetComponent<AudioSource>().Stop();
-            c1_2s15 = Instantiate(C1_2S15Prefab) as GameObject;
+            c1_2s15 = Instantiate(C1_2S15Prefab);
             c1_2s15.transform.position = new Vector3(-0.3297725f, -3.481133f, 1);
             c1_2s15_se.GetComponent<AudioSource>().Play();
         }
@@ -404,7 +404,7 @@ public partial class Chapter1_2Script : MonoBehaviour
         {
             // The black overlay's animation plays while waiting for one more click; stage 15 then
             // loads the next scene.
-            blackoutscreen = Instantiate(BlackOutScreenPrefab) as GameObject;
+            blackoutscreen = Instantiate(BlackOutScreenPrefab);
             blackoutscreenanimator = blackoutscreen.GetComponent<Animator>();
             // z 0 at the origin places the overlay over the full view.
             blackoutscreen.transform.position = new Vector3(0, 0, 0);

@@ -10,9 +10,9 @@ namespace UnityEngine
         public string name;
 
         // Clones a GameObject with its components into the loaded scene, named as Unity names a clone.
-        public static Object Instantiate(Object original)
+        public static T Instantiate<T>(T original) where T : Object
         {
-            var source = (GameObject)original;
+            var source = (GameObject)(Object)original;
             var clone = new GameObject(source.name + "(Clone)");
             clone.components.Clear();
             foreach (var component in source.components)
@@ -23,7 +23,7 @@ namespace UnityEngine
             }
             SceneManagement.SceneManager.objects.Add(clone);
             Console.WriteLine("Instantiate " + clone.name);
-            return clone;
+            return (T)(Object)clone;
         }
 
         // Removes the object from the loaded scene; null, or an object already gone, does nothing.
